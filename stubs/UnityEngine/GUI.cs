@@ -11,7 +11,7 @@ namespace UnityEngine
         public static void Box(Rect position, string text) => Draw("Box", position, text);
         public static void Label(Rect position, string text) => Draw("Label", position, text);
         public static bool Button(Rect position, string text) => Draw("Button", position, text) && Engine.touchDown;
-        public static bool Button(Rect position, Texture image) => Draw("Button", position, image.name) && Engine.touchDown;
+        public static bool Button(Rect position, Texture image) => Button(position, image.name);
         public static bool RepeatButton(Rect position, Texture image) => Draw("RepeatButton", position, image.name);
 
         static bool Draw(string kind, Rect position, string text)
