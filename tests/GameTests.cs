@@ -30,6 +30,10 @@ public class GameTests : Play
         Do("wait 0.8");
         Assert.Equal(-245, Find("bullet(Clone)").transform.position.x, 1);
         Assert.DoesNotContain("bullet", Do("wait 0.03"));
+        Script<androidScript>().lightBullet.gameObject.GetComponent<bulletScript>().bulletSpeed = 90;
+        Do("press Fire");
+        Do("wait 1");
+        Assert.Equal(-90, Find("bullet(Clone)").transform.position.x, 1);
     }
 
     [Fact]

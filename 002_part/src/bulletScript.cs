@@ -12,7 +12,7 @@ public Transform explosion;
 public int 		myAngle;
 
 // bijkomende variabelen apple
-public int		amtToMove;
+public float		amtToMove;
 
 public	int		appleRedspeed	=	15;		// legacy fpr AI doesnt do anything
 public	int		mRadius	=	250;
@@ -31,9 +31,7 @@ public	void	Awake(){
 }
 
 public	void	Update(){
-	// The int cast truncates: speed 100 at 60 frames per second moves 1 unit a frame, and under 1
-	// it moves none.
-	amtToMove = (int)(bulletSpeed * Time.deltaTime);
+	amtToMove = bulletSpeed * Time.deltaTime;
 transform.Translate(Vector3.forward * amtToMove );
 	
 		// script voor destroy
