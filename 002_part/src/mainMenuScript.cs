@@ -7,8 +7,7 @@ public class mainMenuScript : MonoBehaviour {
 	public LocationInfo myLocation;
 
 	void Update () {
-		// This local shadows the latitude field, so the field never receives the reading.
-		float latitude = iPhoneInput.lastLocation.latitude;
+		latitude = iPhoneInput.lastLocation.latitude;
 	}
 	
 	void OnGUI () {
