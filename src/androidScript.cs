@@ -92,10 +92,9 @@ private float counter;
 		
 		// Fire type button
 		if(GUI.Button(new Rect(scrnWidth-207,scrnHeight-207,212,212), btnFireTexture)) {
-			Rigidbody newBullet;
 			// Spawned at a fixed point with the player's rotation, so the bullet flies the way the
 			// player faces.
-			newBullet = (Rigidbody)Instantiate(lightBullet, new Vector3(0,30,0), transform.rotation);
+			Instantiate(lightBullet, new Vector3(0,30,0), transform.rotation);
 			
 		} 
 		
@@ -119,8 +118,7 @@ private float counter;
 public void OnTriggerEnter (Collider otherObject)
 {
 	if(otherObject.gameObject.tag == "appleRedEnemy" || otherObject.gameObject.tag == "appleGreenEnemy"){
-		Transform clone;
-		clone = (Transform)Instantiate(explosion, new Vector3(0, 30, 0), transform.rotation);
+		Instantiate(explosion, new Vector3(0, 30, 0), transform.rotation);
 			playerLives = playerLives -1;
 	}
 }	

@@ -78,8 +78,7 @@ transform.Translate(Vector3.forward * amtToMove );
 			otherObject.gameObject.transform.position = npZ2;		
 			
 			// spawn explosion 1st apple logo
-			Transform clone2 = null;
-			clone2 = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			
 			// Destroy is deferred to frame end, so the red check below still runs. The tags
 			// differ, so only one branch scores.
@@ -116,8 +115,7 @@ transform.Translate(Vector3.forward * amtToMove );
 			otherObject.gameObject.transform.position = npZ4;		
 			
 			// spawn explosion 1st apple logo
-			Transform explodeClone = null;
-			explodeClone = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			
 			Destroy( gameObject );
 			
