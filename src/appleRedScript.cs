@@ -60,16 +60,12 @@ var npX = 250*Mathf.Cos( myAngle* Mathf.PI/180);
 Vector3 newXLocation = transform.position; 
 newXLocation.x = npX;
 
-Vector3 npY = transform.position;
-npY = newXLocation;
-transform.position = npY;
+transform.position = newXLocation;
 
 var npZ = 250*Mathf.Sin( myAngle* Mathf.PI/180);
 Vector3 newZLocation = transform.position;
 newZLocation.z = npZ;
-Vector3 npZ2 = transform.position;
-npZ2 = newZLocation;
-transform.position = npZ2;		
+transform.position = newZLocation;		
 		
 		}
 		
