@@ -66,16 +66,12 @@ transform.Translate(Vector3.forward * amtToMove );
 			Vector3 newXLocation = otherObject.gameObject.transform.position; 
 			newXLocation.x = npX;
 
-			Vector3 npY = otherObject.gameObject.transform.position;
-			npY = newXLocation;
-			otherObject.gameObject.transform.position = npY;
+			otherObject.gameObject.transform.position = newXLocation;
 
 			var npZ = 250*Mathf.Sin( localMyAngle* Mathf.PI/180);
 			Vector3 newZLocation = otherObject.gameObject.transform.position;
 			newZLocation.z = npZ;
-			Vector3 npZ2 = otherObject.gameObject.transform.position;
-			npZ2 = newZLocation;
-			otherObject.gameObject.transform.position = npZ2;		
+			otherObject.gameObject.transform.position = newZLocation;		
 			
 			// spawn explosion 1st apple logo
 			Instantiate(explosion, transform.position, transform.rotation);
@@ -99,20 +95,16 @@ transform.Translate(Vector3.forward * amtToMove );
 			
 			
 			// new positions apple off screen
-			var npX2 = 250*Mathf.Cos( localMyAngle* Mathf.PI/180);
-			Vector3 newXLocation2 = otherObject.gameObject.transform.position; 
-			newXLocation2.x = npX2;
+			var npX = 250*Mathf.Cos( localMyAngle* Mathf.PI/180);
+			Vector3 newXLocation = otherObject.gameObject.transform.position; 
+			newXLocation.x = npX;
 
-			Vector3 npY2 = otherObject.gameObject.transform.position;
-			npY2 = newXLocation2;
-			otherObject.gameObject.transform.position = npY2;
+			otherObject.gameObject.transform.position = newXLocation;
 
-			var npZ3 = 250*Mathf.Sin( localMyAngle* Mathf.PI/180);
-			Vector3 newZLocation2 = otherObject.gameObject.transform.position;
-			newZLocation2.z = npZ3;
-			Vector3 npZ4 = otherObject.gameObject.transform.position;
-			npZ4 = newZLocation2;
-			otherObject.gameObject.transform.position = npZ4;		
+			var npZ = 250*Mathf.Sin( localMyAngle* Mathf.PI/180);
+			Vector3 newZLocation = otherObject.gameObject.transform.position;
+			newZLocation.z = npZ;
+			otherObject.gameObject.transform.position = newZLocation;		
 			
 			// spawn explosion 1st apple logo
 			Instantiate(explosion, transform.position, transform.rotation);
